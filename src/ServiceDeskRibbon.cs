@@ -59,6 +59,11 @@ namespace ServiceDesk._2018.OutlookPlugin
         internal RibbonTab tabServiceDesk;
         internal RibbonGroup group1;
         internal RibbonGroup grpSettings;
+        internal RibbonButton btnCreateTicket;
+        internal RibbonButton btnLinkTicket;
+        internal RibbonButton btnServiceUrl;
+        internal RibbonButton btnOrgUnitId;
+        internal RibbonButton btnUser;
 
         public ServiceDeskRibbon()
             : base(Globals.Factory.GetRibbonFactory())
