@@ -79,6 +79,8 @@ namespace ServiceDesk._2018.OutlookPlugin {
             }
 
             bsNav.DataSource = tables;
+            // Re-paging starts again at the first page, and the navigator with it.
+            bsNav.Position = 0;
             // If the filter matches no rows, the grid keeps showing the previous page.
             if (tables.Count > 0)
             {
