@@ -81,10 +81,14 @@ namespace ServiceDesk._2018.OutlookPlugin {
             bsNav.DataSource = tables;
             // Re-paging starts again at the first page, and the navigator with it.
             bsNav.Position = 0;
-            // If the filter matches no rows, the grid keeps showing the previous page.
+            // If the filter matches no rows, the grid shows the empty result with its columns.
             if (tables.Count > 0)
             {
                 DataSource = tables[0];
+            }
+            else
+            {
+                DataSource = dt;
             }
         }
 

@@ -104,6 +104,11 @@ namespace Tests
                 Assert.Equal("z 2", Count(form));
                 Assert.Equal(Enumerable.Range(0, 15).Select(i => 40 - 2 * i), grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells[0].Value));
 
+                grid.FilterBy("TICKET_ID", 1);
+                Assert.Equal("z 0", Count(form));
+                Assert.Equal(0, grid.Rows.Count);
+                grid.FilterBy("TICKET_ID");
+
                 grid.CreateFilterMenu("SENDER").Items[0].PerformClick();
                 Assert.Equal("", grid.FilterString);
                 Assert.Equal("z 3", Count(form));
