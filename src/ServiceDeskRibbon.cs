@@ -117,7 +117,9 @@ namespace ServiceDesk._2018.OutlookPlugin
             {
                 using (ServiceSoapClient ws = new ServiceSoapClient())
                 {
-                    Outlook.MailItem mail = (Outlook.MailItem)Globals.ThisAddIn.Application.ActiveExplorer().Selection[1];
+                    // In an opened mail's window the ribbon's context is its Inspector, and the ticket is made from that mail.
+                    Outlook.MailItem mail = (Outlook.MailItem)(Context is Outlook.Inspector inspector ? inspector.CurrentItem
+                                                               : Globals.ThisAddIn.Application.ActiveExplorer().Selection[1]);
 
                     ws.Endpoint.Address = new EndpointAddress(Settings.Default.Service);
 

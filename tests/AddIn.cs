@@ -38,9 +38,10 @@ namespace Tests
 
         public static ServiceDeskRibbon Ribbon { get { return (ServiceDeskRibbon)Ribbons.Single(); } }
 
-        public static RibbonButton Button(string name)
+        /// <summary>The button on the main window's ribbons, or on the given ones.</summary>
+        public static RibbonButton Button(string name, RibbonBase[] ribbons = null)
         {
-            return Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items)
+            return (ribbons ?? Ribbons).SelectMany(r => r.Tabs).SelectMany(t => t.Groups).SelectMany(g => g.Items)
                           .OfType<RibbonButton>().Single(b => b.Name == name);
         }
 

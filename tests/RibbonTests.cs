@@ -46,6 +46,17 @@ namespace Tests
         }
 
         [Fact]
+        public void CreateTicketInAnOpenedMailSendsThatMailNotTheSelectedOne()
+        {
+            RibbonBase[] opened = OutlookStandIn.Program.OpenInspector(AddIn.Select("Otevřený e-mail"));
+            AddIn.Select("Vybraný e-mail");
+
+            AddIn.Message(AddIn.Button("btnCreateTicket", opened).PerformClick);
+
+            Assert.Equal("Otevřený e-mail", AddIn.Service.Tickets.Last().Emails.Single().Subject);
+        }
+
+        [Fact]
         public void CreateTicketWithoutAMailShowsTheErrorAndNoSuccess()
         {
             AddIn.Application.ActiveExplorer().Selection.Clear();

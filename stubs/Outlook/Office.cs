@@ -28,8 +28,12 @@ namespace Microsoft.Office.Interop.Outlook
         public Selection Selection { get; } = new Selection();
     }
 
+    /// <summary>The window of one opened mail.</summary>
     public class Inspector
     {
+        public Inspector(object currentItem) { CurrentItem = currentItem; }
+
+        public object CurrentItem { get; }
     }
 
     /// <summary>The selected items; as in Outlook, the first one is Selection[1].</summary>
@@ -124,8 +128,18 @@ namespace Microsoft.Office.Tools.Outlook
         internal RibbonBase[] Start()
         {
             Initialize();
+            return Open(HostApplication.ActiveExplorer());
+        }
+
+        /// <summary>Each window, the Explorer or an opened mail's Inspector, gets its own ribbons with it as their context.</summary>
+        internal RibbonBase[] Open(object window)
+        {
             RibbonBase[] ribbons = CreateRibbonObjects();
-            foreach (RibbonBase ribbon in ribbons) { ribbon.OnLoad(); }
+            foreach (RibbonBase ribbon in ribbons)
+            {
+                ribbon.Context = window;
+                ribbon.OnLoad();
+            }
             return ribbons;
         }
     }
@@ -176,6 +190,8 @@ namespace Microsoft.Office.Tools.Ribbon
         }
 
         public RibbonFactory Factory { get; }
+        /// <summary>The window whose ribbon this is: the Explorer or an Inspector.</summary>
+        public object Context { get; internal set; }
         public string Name { get; set; }
         public string RibbonType { get; set; }
         public List<RibbonTab> Tabs { get; } = new List<RibbonTab>();
@@ -237,7 +253,7 @@ namespace Microsoft.Office.Tools.Ribbon
 
         protected T GetRibbon<T>() where T : RibbonBase { return factory.Ribbons.OfType<T>().FirstOrDefault(); }
 
-        /// <summary>The host has one window, so every window shares these ribbons.</summary>
+        /// <summary>Every window shares this collection; GetRibbon gives the first window's ribbon.</summary>
         protected T GetRibbonContextCollection<T>(object window) where T : RibbonCollectionBase
         {
             return (T)this;

@@ -17,6 +17,8 @@ namespace OutlookStandIn
 {
     public static class Program
     {
+        private static OutlookAddInBase startedAddIn;
+
         [STAThread]
         public static void Main(string[] args)
         {
@@ -42,8 +44,14 @@ namespace OutlookStandIn
             // installed, the add-in's synchronous WCF calls from that thread hang now and then.
             WindowsFormsSynchronizationContext.AutoInstall = false;
             Type start = addIn.GetTypes().First(t => typeof(OutlookAddInBase).IsAssignableFrom(t));
-            var instance = (OutlookAddInBase)Activator.CreateInstance(start, new Factory(application));
-            return instance.Start();
+            startedAddIn = (OutlookAddInBase)Activator.CreateInstance(start, new Factory(application));
+            return startedAddIn.Start();
+        }
+
+        /// <summary>Opens the mail in its own window, an Inspector; returns the add-in's ribbons made for it.</summary>
+        public static RibbonBase[] OpenInspector(Outlook.MailItem mail)
+        {
+            return startedAddIn.Open(new Outlook.Inspector(mail));
         }
 
         private static Outlook.MailItem ReadMail(string path)
@@ -82,7 +90,7 @@ namespace OutlookStandIn
             }
         }
 
-        /// <summary>One window: the ribbons' tabs with their groups and buttons above the list of mails.</summary>
+        /// <summary>The main window: the ribbons' tabs above the list of mails; a double-click opens a mail in its own window.</summary>
         private static Form CreateWindow(RibbonBase[] ribbons, Outlook.Application application, List<Outlook.MailItem> mails)
         {
             var window = new Form { Text = "Outlook", Size = new Size(800, 500) };
@@ -95,6 +103,23 @@ namespace OutlookStandIn
                 selection.Clear();
                 selection.AddRange(mailList.SelectedItems.Cast<object>());
             };
+            mailList.DoubleClick += (s, e) =>
+            {
+                var mail = (Outlook.MailItem)mailList.SelectedItem;
+                if (mail == null) { return; }
+                var inspector = new Form { Text = mail.Subject, Size = new Size(800, 400) };
+                inspector.Controls.Add(new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, Text = mail.HTMLBody });
+                inspector.Controls.Add(RibbonTabs(OpenInspector(mail)));
+                inspector.Show(window);
+            };
+            window.Controls.Add(mailList);
+            window.Controls.Add(RibbonTabs(ribbons));
+            return window;
+        }
+
+        /// <summary>The ribbons' tabs with their groups and buttons.</summary>
+        private static TabControl RibbonTabs(RibbonBase[] ribbons)
+        {
             var tabs = new TabControl { Dock = DockStyle.Top, Height = 150 };
             foreach (RibbonTab tab in ribbons.SelectMany(r => r.Tabs))
             {
@@ -121,9 +146,7 @@ namespace OutlookStandIn
                 page.Controls.Add(groups);
                 tabs.TabPages.Add(page);
             }
-            window.Controls.Add(mailList);
-            window.Controls.Add(tabs);
-            return window;
+            return tabs;
         }
     }
 }
