@@ -5,7 +5,7 @@ using ADGV;
 
 namespace ServiceDesk._2018.OutlookPlugin {
     public class PagedGrid : AdvancedDataGridView {
-        public int _pageSize = 10;
+        private int pageSize = 10;
         private BindingSource bs;
         private BindingSource bsNav;
         private BindingList<DataTable> tables;
@@ -24,8 +24,8 @@ namespace ServiceDesk._2018.OutlookPlugin {
 
         public int PageSize
         {
-            get { return _pageSize; }
-            set { _pageSize = value; }
+            get { return pageSize; }
+            set { pageSize = value; }
         }
 
         public void SetPagedDataSource(DataTable dataTable, BindingNavigator bnav)
@@ -40,11 +40,11 @@ namespace ServiceDesk._2018.OutlookPlugin {
             bs.DataSource = dataTable;
             FilterStringChanged += new System.EventHandler(GvFilterStringChanged);
             SortStringChanged += new System.EventHandler(GvSortStringChanged);
-            bsNav.PositionChanged += new System.EventHandler(bs_PositionChanged);
+            bsNav.PositionChanged += new System.EventHandler(bsNav_PositionChanged);
             SetPaging();
         }
 
-        private void bs_PositionChanged(object sender, System.EventArgs e)
+        private void bsNav_PositionChanged(object sender, System.EventArgs e)
         {
             // Position is -1 when the navigator list is empty, so there is no page to index.
             if (bsNav.Position >= 0)
