@@ -197,8 +197,7 @@ namespace ServiceDesk._2018.OutlookPlugin
         {
             try
             {
-                string mailAddr = pa.GetProperty(PR_SMTP_ADDRESS).ToString();
-                return mailAddr;
+                return pa.GetProperty(PR_SMTP_ADDRESS).ToString();
             }
             catch (Exception)
             {
